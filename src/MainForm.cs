@@ -23,9 +23,26 @@ namespace Caesar
 
         private void VerschluesselnButtonClick(object sender, EventArgs e)
         {
+            Verschieben(1);
+        }
+
+        private void EntschluesselnButtonClick(object sender, EventArgs e)
+        {
+            Verschieben(-1);
+        }
+
+        // richtung is 1 to encrypt and -1 to decrypt.
+        private void Verschieben(int richtung)
+        {
             string message = textBoxNachricht.Text;
-            // Throws FormatException if the shift box is empty or not an integer.
-            int anzahl = int.Parse(textBoxVerschiebung.Text);
+            int anzahl;
+            if (!int.TryParse(textBoxVerschiebung.Text, out anzahl))
+            {
+                MessageBox.Show("Anzahl Stellen muss eine ganze Zahl sein.", "Caesar");
+                return;
+            }
+            // Reduced first, so every int works as a shift and the loop never overflows.
+            anzahl = anzahl % 26 * richtung;
             string cryptMessage = "";
             // Uppercase first so lowercase umlauts are also caught by the replacements below.
             message = message.ToUpper();
@@ -35,13 +52,17 @@ namespace Caesar
             message = message.Replace("ß", "SS");
             message = message.Replace(" ", "");
             int messageLenght = message.Length;
-            // Shifts near int.MaxValue throw OverflowException here instead of wrapping.
             checked
             {
                 for (int i = 0; i< messageLenght; i++)
                 {
                     int sing = (int)message[i];
-                    // Any other character, digits and line breaks too, is forced into A to Z.
+                    // Only A to Z are shifted; any other character, digits and line breaks too, passes through.
+                    if (sing < 65 || sing > 90)
+                    {
+                        cryptMessage = cryptMessage + message[i];
+                        continue;
+                    }
                     sing -= 65;
                     sing += anzahl;
                     // Double modulo keeps negative results in 0..25: 'A' shifted by -3 gives -3,
@@ -116,6 +137,7 @@ namespace Caesar
             this.entschluesselnButton.TabIndex = 4;
             this.entschluesselnButton.Text = "Entschlüsseln";
             this.entschluesselnButton.UseVisualStyleBackColor = true;
+            this.entschluesselnButton.Click += new System.EventHandler(this.EntschluesselnButtonClick);
             // textBoxNachricht
             this.textBoxNachricht.Location = new System.Drawing.Point(138, 19);
             this.textBoxNachricht.Margin = new System.Windows.Forms.Padding(4);
