@@ -56,20 +56,20 @@ namespace Caesar
             {
                 for (int i = 0; i< messageLenght; i++)
                 {
-                    int sing = (int)message[i];
+                    int zeichen = (int)message[i];
                     // Only A to Z are shifted; any other character, digits and line breaks too, passes through.
-                    if (sing < 65 || sing > 90)
+                    if (zeichen < 65 || zeichen > 90)
                     {
                         cryptMessage = cryptMessage + message[i];
                         continue;
                     }
-                    sing -= 65;
-                    sing += anzahl;
+                    zeichen -= 65;
+                    zeichen += anzahl;
                     // Double modulo keeps negative results in 0..25: 'A' shifted by -3 gives -3,
                     // then 23, 'X'.
-                    sing = ((sing % 26) + 26) % 26;
-                    sing += 65;
-                    char ch = (char)sing;
+                    zeichen = ((zeichen % 26) + 26) % 26;
+                    zeichen += 65;
+                    char ch = (char)zeichen;
                     cryptMessage = cryptMessage + ch;
                 }
             }
