@@ -51,12 +51,11 @@ namespace Caesar
             message = message.Replace("Ü", "UE");
             message = message.Replace("ß", "SS");
             message = message.Replace(" ", "");
-            int messageLenght = message.Length;
             checked
             {
-                for (int i = 0; i< messageLenght; i++)
+                for (int i = 0; i < message.Length; i++)
                 {
-                    int zeichen = (int)message[i];
+                    int zeichen = message[i];
                     // Only A to Z are shifted; any other character, digits and line breaks too, passes through.
                     if (zeichen < 65 || zeichen > 90)
                     {
@@ -69,8 +68,7 @@ namespace Caesar
                     // then 23, 'X'.
                     zeichen = ((zeichen % 26) + 26) % 26;
                     zeichen += 65;
-                    char ch = (char)zeichen;
-                    cryptMessage = cryptMessage + ch;
+                    cryptMessage = cryptMessage + (char)zeichen;
                 }
             }
             textBoxErgebnis.Text = cryptMessage;
